@@ -102,7 +102,7 @@ namespace _0311VJ02
         /// アプリケーションのメイン エントリ ポイントです。
         /// </summary>
         [STAThread]
-        public static void main(String[] args)
+        public static void Main(String[] args)
         {
             Application.Run(new frm0311VJ02());
         }

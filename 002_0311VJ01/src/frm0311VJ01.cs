@@ -127,7 +127,7 @@ namespace _0311VJ01
 		/// アプリケーションのメイン エントリ ポイントです。
 		/// </summary>
 		[STAThread]
-		public static void main(String[] args)
+		public static void Main(String[] args)
 		{
 			System.Windows.Forms.Application.Run(new _0311VJ01.frm0311VJ01());
 		}
