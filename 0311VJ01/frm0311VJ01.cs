@@ -129,7 +129,7 @@ namespace _0311VJ01
 		[STAThread]
 		public static void Main(String[] args)
 		{
-			System.Windows.Forms.Application.Run(new _0311VJ01.frm0311VJ01());
+			System.Windows.Forms.Application.Run(new frm0311VJ01());
 		}
 
 		private void frm0311VJ01_Load(Object sender, System.EventArgs e)
@@ -194,10 +194,10 @@ namespace _0311VJ01
 			{
 				// Parsing is nested so a bad first number is reported before the second is read,
 				// and focus returns to the box that failed; empty text throws here too.
-				double num1 = (System.Convert.ToDouble(txtNum1.Text));
+				double num1 = System.Convert.ToDouble(txtNum1.Text);
 				try
 				{
-					double num2 = (System.Convert.ToDouble(txtNum2.Text));
+					double num2 = System.Convert.ToDouble(txtNum2.Text);
 					if (string.Compare(cboTerm.Text, "＋") == 0)
 					{
 							txtAns.Text = System.Convert.ToString(num1 + num2);

@@ -1,4 +1,3 @@
-using System;
 using System.Windows.Forms;
 
 namespace _0311VJ02
@@ -11,7 +10,7 @@ namespace _0311VJ02
         /// </summary>
         public virtual double pdblCalc(double vdblNum1, double vdblNum2, string vstrTerm) //2つの数値を演算するメソッド
         {
-            double dblCalc = Convert.ToDouble(0);
+            double dblCalc = 0;
             if (string.Compare(vstrTerm, "＋") == 0) //演算子が「＋」の場合
             {
                 dblCalc = vdblNum1 + vdblNum2;
