@@ -163,9 +163,8 @@ namespace _0311VJ01
 			}
 			else if (e.KeyChar < '0' || e.KeyChar > '9')
 			{
-				// 8 is the backspace character, which must pass through or the user could not
-				// erase digits.
-				if (e.KeyChar != 8)
+				// Backspace must pass through or the user could not erase digits.
+				if (e.KeyChar != (char)Keys.Back)
 				{
 					e.Handled = true;
 				}

@@ -125,9 +125,9 @@ namespace _0311VJ02
 
         private void subNumCheck(object sender, System.Windows.Forms.KeyPressEventArgs e) //半角数字のチェック
         {
-            // 0x2e is '.', allowed only once per box; digits 0x30 to 0x39 and backspace 0x8 pass,
-            // every other key is swallowed.
-            if (e.KeyChar == 0x2e) ////キーが「.」の場合
+            // '.' is allowed only once per box; digits and backspace pass, every other key is
+            // swallowed.
+            if (e.KeyChar == '.') //キーが「.」の場合
             {
                 // Pasted text bypasses KeyPress, so a second point or letters can still reach the
                 // box and are caught by the Convert check on click.
@@ -136,9 +136,9 @@ namespace _0311VJ02
                     e.Handled = true; //キーイベントは、これ以上処理が行わない
                 }
             }
-            else if (e.KeyChar < 0x30 || e.KeyChar > 0x39)
+            else if (e.KeyChar < '0' || e.KeyChar > '9')
             {
-                if (e.KeyChar != 0x8)
+                if (e.KeyChar != (char)Keys.Back)
                 {
                     e.Handled = true;
                 }
