@@ -26,7 +26,7 @@ namespace _0311VJ04
         public virtual double pdblCalc(System.String vstrNum1, System.String vstrNum2, System.String vstrTerm)
         {
             // Stays 0 whenever an error is raised, so callers get 0 as well as the event.
-            double dblRnt = 0;
+            double dblCalc = 0;
 
             try
             {
@@ -40,24 +40,21 @@ namespace _0311VJ04
                     // raises code 3.
                     if (string.Compare(vstrTerm, "＋") == 0)
                     {
-                        dblRnt = num1 + num2;
+                        dblCalc = num1 + num2;
                     }
-                    else
-                        if (string.Compare(vstrTerm, "－") == 0)
+                    else if (string.Compare(vstrTerm, "－") == 0)
                     {
-                        dblRnt = num1 - num2;
+                        dblCalc = num1 - num2;
                     }
-                    else
-                            if (string.Compare(vstrTerm, "×") == 0)
+                    else if (string.Compare(vstrTerm, "×") == 0)
                     {
-                        dblRnt = num1 * num2;
+                        dblCalc = num1 * num2;
                     }
-                    else
-                                if (string.Compare(vstrTerm, "÷") == 0)
+                    else if (string.Compare(vstrTerm, "÷") == 0)
                     {
                         // Dividing doubles never throws: a zero divisor gives infinity or NaN, so
                         // code 2 is never raised here.
-                        dblRnt = num1 / num2;
+                        dblCalc = num1 / num2;
                     }
                     else
                     {
@@ -75,7 +72,7 @@ namespace _0311VJ04
                 OnError(1, "数値を指定してください。");
             }
 
-            return dblRnt;
+            return dblCalc;
         }
     }
 }
