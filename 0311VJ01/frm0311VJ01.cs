@@ -199,37 +199,37 @@ namespace _0311VJ01
 					double num2 = System.Convert.ToDouble(txtNum2.Text);
 					if (string.Compare(cboTerm.Text, "＋") == 0)
 					{
-							txtAns.Text = System.Convert.ToString(num1 + num2);
+						txtAns.Text = System.Convert.ToString(num1 + num2);
 					}
 					else if (string.Compare(cboTerm.Text, "－") == 0)
 					{
-							txtAns.Text = System.Convert.ToString(num1 - num2);
+						txtAns.Text = System.Convert.ToString(num1 - num2);
 					}
 					else if (string.Compare(cboTerm.Text, "×") == 0)
 					{
-							txtAns.Text = System.Convert.ToString(num1 * num2);
+						txtAns.Text = System.Convert.ToString(num1 * num2);
 					}
 					else if (string.Compare(cboTerm.Text, "÷") == 0)
 					{
-							// Double division by zero does not throw; it shows infinity or NaN
-							// instead of a warning.
-							txtAns.Text = System.Convert.ToString(num1 / num2);
+						// Double division by zero does not throw; it shows infinity or NaN
+						// instead of a warning.
+						txtAns.Text = System.Convert.ToString(num1 / num2);
 					}
 					else
 					{
-							System.Windows.Forms.MessageBox.Show("演算子を選択してください。", this.Text, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+						System.Windows.Forms.MessageBox.Show("演算子を選択してください。", this.Text, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 					}
 				}
 				catch (System.Exception)
 				{
 					System.Windows.Forms.MessageBox.Show("数値を指定してください。", this.Text, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
-						txtNum2.Focus();
+					txtNum2.Focus();
 				}
 			}
 			catch (System.Exception)
 			{
 				System.Windows.Forms.MessageBox.Show("数値を指定してください。", this.Text, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
-					txtNum1.Focus();
+				txtNum1.Focus();
 			}
 		
 		}

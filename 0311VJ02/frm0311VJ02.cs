@@ -164,8 +164,7 @@ namespace _0311VJ02
             //txtNum1の値チェック
             try
             {
-                // Empty or non-numeric text throws here; txtNum2 has no key filter, so this is its
-                // only check.
+                // Empty or non-numeric text throws here.
                 dblNum1 = Convert.ToDouble(txtNum1.Text);
             }
             catch (System.Exception)
@@ -180,6 +179,7 @@ namespace _0311VJ02
             //txtNum2の値チェック
             try
             {
+                // txtNum2 has no key filter, so this is its only check.
                 dblNum2 = Convert.ToDouble(txtNum2.Text);
             }
             catch (System.Exception)
